@@ -6,8 +6,7 @@ using UnityEngine;
 public class SpatialTrigger : MonoBehaviour
 {
     /// <summary>
-    /// Comparison is exact and case-sensitive; an empty string matches only untagged-name objects
-    /// never.
+    /// Comparison is exact and case-sensitive; an empty string matches no object.
     /// </summary>
     public string   triggerTag = "Player";
     
